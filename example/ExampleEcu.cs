@@ -52,13 +52,11 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin.Example
             }
         }
 
-        private readonly AtomicSoftwareComponentValue schMComponent;
-
         internal AtomicSoftwareComponentValue SchMComponent
         {
             get
             {
-                return schMComponent;
+                return (AtomicSoftwareComponentValue)schMInternalBehaviour.Owner;
             }
         }
 
@@ -68,7 +66,6 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin.Example
             this.schMModuleConfiguration = schMModuleConfiguration;
             this.schM = schM;
             this.schMInternalBehaviour = schMInternalBehaviour;
-            schMComponent = (AtomicSoftwareComponentValue)schMInternalBehaviour.Owner;
         }
 
         internal static ExampleEcu Create()
