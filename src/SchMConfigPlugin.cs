@@ -20,7 +20,7 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin
             // So that the false status could be returned as a message
             catch
             {
-                var message = new Messages.UpateSchMConfigurationFailedErrorMessage();
+                var message = new Messages.UpdateSchMConfigurationFailedErrorMessage();
                 message.Submit();
             }
 
@@ -70,7 +70,7 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin
                     }
                 }
 
-                var definedModulContatiners = new List<ISchMModuleConfiguration>();
+                var definedModuleContainers = new List<ISchMModuleConfiguration>();
 
                 foreach (var module in ecuConfiguration.Modules)
                 {
@@ -86,13 +86,13 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin
                         containerWrapper.CreateOrGetInstanceConfiguration(module);
                     }
 
-                    definedModulContatiners.Add(containerWrapper.WrappedContainer);
+                    definedModuleContainers.Add(containerWrapper.WrappedContainer);
                 }
 
                 // remove not defined container above right initial file
                 for (int index = schMModule.SchMModuleConfiguration.Count - 1; index >= 0; index--)
                 {
-                    if (!definedModulContatiners.Contains(schMModule.SchMModuleConfiguration[index]))
+                    if (!definedModuleContainers.Contains(schMModule.SchMModuleConfiguration[index]))
                     {
                         schMModule.SchMModuleConfiguration.RemoveAt(index);
                     }

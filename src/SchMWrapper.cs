@@ -45,16 +45,16 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin
 
         #region Methods
 
-        internal static SchMWrapper Create(ISchM moduleWrapper)
+        internal static SchMWrapper Create(ISchM schMModule)
         {
-            SchMWrapper wrapper = new SchMWrapper(moduleWrapper);
-            for (int index = moduleWrapper.SchMMainFunctionMapping.Count - 1; index >= 0; index--)
+            SchMWrapper wrapper = new SchMWrapper(schMModule);
+            for (int index = schMModule.SchMMainFunctionMapping.Count - 1; index >= 0; index--)
             {
-                var mainFunctionMapping = moduleWrapper.SchMMainFunctionMapping[index];
+                var mainFunctionMapping = schMModule.SchMMainFunctionMapping[index];
                 wrapper.mainFunctionMappings.Add(SchMMainFunctionMappingWrapper.Create(wrapper, mainFunctionMapping));
             }
 
-            foreach (var module in moduleWrapper.SchMModuleConfiguration)
+            foreach (var module in schMModule.SchMModuleConfiguration)
             {
                 wrapper.schMModuleConfigurations.Add(SchMModuleConfigurationWrapper.Create(module));
             }
@@ -64,13 +64,13 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin
 
         internal SchMModuleConfigurationWrapper CreateOrGetSchMModuleConfiguration(Entities.EcuConfigurations.ModuleConfiguration moduleConfiguration)
         {
-            string defRef = moduleConfiguration.DefinitionReference.Substring(moduleConfiguration.DefinitionReference.LastIndexOf('/') + 1);
+            string literal = moduleConfiguration.DefinitionReference.Substring(moduleConfiguration.DefinitionReference.LastIndexOf('/') + 1);
 
-            var module = schMModuleConfigurations.FirstOrDefault(m => m.ModuleLiteral == defRef);
+            var module = schMModuleConfigurations.FirstOrDefault(m => m.ModuleLiteral == literal);
             if (module == null)
             {
-                var container = wrappedModule.SchMModuleConfiguration.AddNew(defRef);
-                container.SchMModuleLiteral = defRef;
+                var container = wrappedModule.SchMModuleConfiguration.AddNew(literal);
+                container.SchMModuleLiteral = literal;
 
                 module = SchMModuleConfigurationWrapper.Create(container);
                 schMModuleConfigurations.Add(module);
@@ -78,9 +78,9 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin
             return module;
         }
 
-        private SchMWrapper(ISchM moduleWrapper)
+        private SchMWrapper(ISchM schMModule)
         {
-            wrappedModule = moduleWrapper;
+            wrappedModule = schMModule;
             mainFunctionMappings = new List<SchMMainFunctionMappingWrapper>();
             schMModuleConfigurations = new List<SchMModuleConfigurationWrapper>();
         }

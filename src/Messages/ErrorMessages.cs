@@ -2,9 +2,9 @@ using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin.Messages
 {
-    public class UpateSchMConfigurationFailedErrorMessage : RawMessage
+    public class UpdateSchMConfigurationFailedErrorMessage : RawMessage
     {
-        public UpateSchMConfigurationFailedErrorMessage()
+        public UpdateSchMConfigurationFailedErrorMessage()
             : base(Severity.Error)
         {
             base.ModuleName = "SchMPlugin";
