@@ -62,10 +62,10 @@ namespace torneTec.SystemDesk.Plugins.BasicSw.SchMPlugin
             {
                 IInstanceConfiguration instanceConfiguration = schMModuleConfiguration.InstanceConfiguration.AddNew(literal);
                 instanceConfiguration.SchMInstanceLiteral = literal.ToUpper() + "_INSTANCE";
-                instanceConfiguration.ModuleConfigurationRef = (string)moduleConfiguration.QualifiedName;
+                instanceConfiguration.ModuleConfigurationRef = moduleConfiguration.QualifiedName;
                 if (moduleConfiguration.ModuleDescription != null)
                 {
-                    instanceConfiguration.ImplementationRef = (string)moduleConfiguration.ModuleDescription.QualifiedName;
+                    instanceConfiguration.ImplementationRef = moduleConfiguration.ModuleDescription.QualifiedName;
                 }
 
                 instance = SchMInstanceConfigurationWrapper.Create(instanceConfiguration);
